@@ -81,13 +81,15 @@ namespace System.Windows
             {
                 var args = new ApplicationUnhandledExceptionEventArgs(ex);
                 UnhandledException?.Invoke(this, args);
-                Deployment.Current.Dispatcher.RunQueue();
                 if (!args.Handled)
                 {
                     throw;
                 }
             }
-            Deployment.Current.Dispatcher.RunQueue();
+            finally
+            {
+                Deployment.Current.Dispatcher.RunQueue();
+            }
         }
     }
 
