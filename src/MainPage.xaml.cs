@@ -31,8 +31,8 @@ namespace DoublePuzzle
 
             int z;
 
-            // Val returns 0 for empty or non-numeric text, so zero means "not a number" and any
-            // such box stops the check here.
+            // Val returns 0 for empty or non-numeric text and for numbers outside 1-9, so zero
+            // means "not a digit" and any such box stops the check here.
             if (Val(txt1.Text) != 0 && Val(txt2.Text) != 0 && Val(txt3.Text) != 0 && Val(txt4.Text) != 0 && Val(txt5.Text) != 0 && Val(txt6.Text) != 0 && Val(txt7.Text) != 0 && Val(txt8.Text) != 0 && Val(txt9.Text) != 0)
             {
                 ok = true;
@@ -151,13 +151,14 @@ namespace DoublePuzzle
         }
 
         /// <summary>
-        /// Returns 0 when parsing fails, which callers treat as an invalid entry.
+        /// Returns 0 when parsing fails or the number is not a digit from 1 to 9, which callers
+        /// treat as an invalid entry.
         /// </summary>
         private int Val(string no)
         {
             int z;
 
-            if (int.TryParse(no, out z).Equals(false)) return 0;
+            if (int.TryParse(no, out z).Equals(false) || z < 1 || z > 9) return 0;
             else
                 return z;
         }

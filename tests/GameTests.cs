@@ -40,10 +40,17 @@ public class GameTests
         Check((FrameworkElement)Start().RootVisual, "192384576", "Congrats..!");
     }
 
-    [Fact]
-    public void CheckAsksForValidDigitsWhenABoxIsNotANumber()
+    [Theory]
+    [InlineData("x")]
+    [InlineData("12")]
+    [InlineData("-3")]
+    public void CheckAsksForValidDigitsWhenABoxIsNotADigit(string entry)
     {
-        Check((FrameworkElement)Start().RootVisual, "19238457x", "Please enter valid digits (1-9) in all textboxes");
+        var page = (FrameworkElement)Start().RootVisual;
+        Type(page, "192384576");
+        ((TextBox)page.FindName("txt9")).Text = entry;
+        ((Button)page.FindName("btnCheck")).PerformClick();
+        Assert.Contains("Please enter valid digits (1-9) in all textboxes", output.ToString());
     }
 
     [Fact]
