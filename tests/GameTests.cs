@@ -21,10 +21,11 @@ public class GameTests
         return app;
     }
 
+    // One character a box; the last box takes the rest, so it can hold a longer entry.
     private static void Type(FrameworkElement page, string digits)
     {
         for (int i = 0; i < 9; i++)
-            ((TextBox)page.FindName("txt" + (i + 1))).Text = digits.Substring(i, 1);
+            ((TextBox)page.FindName("txt" + (i + 1))).Text = digits.Substring(i, i < 8 ? 1 : digits.Length - 8);
     }
 
     private void Check(FrameworkElement page, string digits, string expected)
@@ -46,11 +47,7 @@ public class GameTests
     [InlineData("-3")]
     public void CheckAsksForValidDigitsWhenABoxIsNotADigit(string entry)
     {
-        var page = (FrameworkElement)Start().RootVisual;
-        Type(page, "192384576");
-        ((TextBox)page.FindName("txt9")).Text = entry;
-        ((Button)page.FindName("btnCheck")).PerformClick();
-        Assert.Contains("Please enter valid digits (1-9) in all textboxes", output.ToString());
+        Check((FrameworkElement)Start().RootVisual, "19238457" + entry, "Please enter valid digits (1-9) in all textboxes");
     }
 
     [Fact]
