@@ -38,7 +38,7 @@ namespace DoublePuzzle
                 ok = true;
                 // Fill nos before AllAreUnique and the row sums, because both read only the matrix
                 // and not the text boxes.
-                LoadInMartix();
+                LoadInMatrix();
                 if (AllAreUnique(out z) == true)
                     ok = true;
                 else
@@ -97,7 +97,7 @@ namespace DoublePuzzle
             }
         }
 
-        private void LoadInMartix()
+        private void LoadInMatrix()
         {
             nos[0, 0] = Val(txt1.Text);
             nos[0, 1] = Val(txt2.Text);
